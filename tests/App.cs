@@ -153,15 +153,10 @@ namespace Tests
     static class Site
     {
         public static readonly string folder = Path.Combine(Path.GetTempPath(), "videosite-" + Guid.NewGuid());
-        public const string server = "http://127.0.0.1:8931";
+        public static readonly string server = ConfigurationManager.AppSettings["server"];
 
         static Site()
         {
-            // de instelling van het programma naar deze machine laten wijzen, zoals de README het zegt
-            Configuration config = ConfigurationManager.OpenExeConfiguration(typeof(frmMain).Assembly.Location);
-            config.AppSettings.Settings["server"].Value = server;
-            config.Save();
-
             video("abc123", "Testvideo");
             ffmpeg("-f lavfi -i testsrc=d=3:s=320x240 -f lavfi -i sine=d=3 -shortest abc123/18.mp4");
             ffmpeg("-i abc123/18.mp4 -an -c copy abc123/137.mp4");
