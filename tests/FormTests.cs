@@ -134,16 +134,30 @@ namespace Tests
         }
 
         /// <summary>
-        /// Start de download van de grote video
+        /// Download van de grote video starten en annuleren zodra de voortgang er staat, in dezelfde
+        /// aanroep op de UI thread, zodat de download niet eerst af is
         /// </summary>
-        static string startBigDownload(App app)
+        /// <param name="whileDownloading">op de UI thread, vlak voor het annuleren</param>
+        /// <returns>de voortgang die er stond</returns>
+        static string cancelBigDownload(App app, string file, Action whileDownloading)
         {
-            string file = newFile("mp4");
             app.open("groot");
             app.click("btnOpslaan");
             app.saveAs(file);
-            app.waitFor(() => app.text("lblProgress").StartsWith("Bezig met downloaden... ("));
-            return file;
+            string progress = null;
+            app.waitFor(() => app.ui(() =>
+            {
+                progress = app.control("lblProgress").Text;
+                if (!progress.StartsWith("Bezig met downloaden... ("))
+                {
+                    return false;
+                }
+                whileDownloading();
+                ((Button)app.control("btnCancel")).PerformClick();
+                return true;
+            }));
+            app.waitFor(() => app.text("lblProgress") == "Het downloaden is geannuleerd");
+            return progress;
         }
 
         [Fact]
@@ -151,10 +165,8 @@ namespace Tests
         {
             using (App app = new App())
             {
-                string file = startBigDownload(app);
-                Assert.Matches(@"^Bezig met downloaden\.\.\. \(\d+% / 1024 MB / \d+ KB/s\)$", app.text("lblProgress"));
-                app.click("btnCancel");
-                app.waitFor(() => app.text("lblProgress") == "Het downloaden is geannuleerd");
+                string file = newFile("mp4");
+                Assert.Matches(@"^Bezig met downloaden\.\.\. \(\d+% / 1024 MB / \d+ KB/s\)$", cancelBigDownload(app, file, delegate { }));
                 Assert.False(File.Exists(file));
                 Assert.True(app.enabled("btnOpslaan"));
                 Assert.False(app.enabled("btnCancel"));
@@ -182,12 +194,14 @@ namespace Tests
         {
             using (App app = new App())
             {
-                startBigDownload(app);
-                app.ui(() => { app.form.Close(); return 0; });
-                Assert.True(app.ui(() => app.form.Visible));
+                bool refused = false;
+                cancelBigDownload(app, newFile("mp4"), delegate
+                {
+                    app.form.Close();
+                    refused = app.form.Visible;
+                });
+                Assert.True(refused);
 
-                app.click("btnCancel");
-                app.waitFor(() => app.text("lblProgress") == "Het downloaden is geannuleerd");
                 app.form.BeginInvoke((Action)app.form.Close);
                 app.waitFor(() => app.form.IsDisposed);
             }
