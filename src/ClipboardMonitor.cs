@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
+using System.Runtime.InteropServices;
 
 namespace YoutubeDownloader2
 {
@@ -26,20 +27,27 @@ namespace YoutubeDownloader2
 
         void tmr_Tick(object sender, EventArgs e)
         {
-            IDataObject iData = Clipboard.GetDataObject();
-
-            // Determines whether the data is in a format you can use.
-            if (iData != null && iData.GetDataPresent(DataFormats.Text))
+            try
             {
-                string URL = (string)iData.GetData(DataFormats.Text);
-                if (validUrl(URL))
-                    if (URL != prevMatch)
-                    {
-                        NewURL(URL);
-                        // Remembering the match makes text that stays on the clipboard fire only
-                        // once, not every half second.
-                        prevMatch = URL;
-                    }
+                IDataObject iData = Clipboard.GetDataObject();
+
+                // Determines whether the data is in a format you can use.
+                if (iData != null && iData.GetDataPresent(DataFormats.Text))
+                {
+                    string URL = (string)iData.GetData(DataFormats.Text);
+                    if (validUrl(URL))
+                        if (URL != prevMatch)
+                        {
+                            NewURL(URL);
+                            // Remembering the match makes text that stays on the clipboard fire only
+                            // once, not every half second.
+                            prevMatch = URL;
+                        }
+                }
+            }
+            catch (ExternalException)
+            {
+                // Another application holds the clipboard open: this tick is skipped, the next one tries again.
             }
         }
 
