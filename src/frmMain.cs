@@ -117,11 +117,10 @@ namespace YoutubeDownloader2
             File.Delete(sourceFile);
 
             // weer unlocken
-            lockFormCallback safdf = new lockFormCallback(lockForm);
             // This handler is raised off the UI thread. lockForm touches controls, so it is
             // marshalled through Invoke. appStat is set to Idle first so that closing is allowed
             // again.
-            this.Invoke(safdf, new object[] { false });
+            this.Invoke(new lockFormCallback(lockForm), new object[] { false });
         }
 
         /// <summary>
@@ -146,8 +145,7 @@ namespace YoutubeDownloader2
             // thread waits until that update has run.
             if (pbProgress.InvokeRequired || lblProgress.InvokeRequired)
             {
-                setProgressCallback asdf = new setProgressCallback(setProgress);
-                this.Invoke(asdf, new object[] { percentage, text });
+                this.Invoke(new setProgressCallback(setProgress), new object[] { percentage, text });
             }
             else
             {
